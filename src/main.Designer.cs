@@ -30,6 +30,8 @@ namespace xiaozhushou
         {
             this.dataGridView1 = new System.Windows.Forms.DataGridView();
             this.lbl_status = new System.Windows.Forms.Label();
+            this.btn_init = new System.Windows.Forms.Button();
+            this.btn_receive = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridView1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -55,6 +57,27 @@ namespace xiaozhushou
             this.lbl_status.TabIndex = 1;
             this.lbl_status.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
             // 
+            // btn_init
+            // 
+            this.btn_init.Location = new System.Drawing.Point(12, 44);
+            this.btn_init.Name = "btn_init";
+            this.btn_init.Size = new System.Drawing.Size(75, 23);
+            this.btn_init.TabIndex = 2;
+            this.btn_init.Text = "初始化";
+            this.btn_init.UseVisualStyleBackColor = true;
+            this.btn_init.Click += new System.EventHandler(this.btn_init_Click);
+            // 
+            // btn_receive
+            // 
+            this.btn_receive.Enabled = false;
+            this.btn_receive.Location = new System.Drawing.Point(93, 44);
+            this.btn_receive.Name = "btn_receive";
+            this.btn_receive.Size = new System.Drawing.Size(75, 23);
+            this.btn_receive.TabIndex = 3;
+            this.btn_receive.Text = "接收";
+            this.btn_receive.UseVisualStyleBackColor = true;
+            this.btn_receive.Click += new System.EventHandler(this.btn_receive_Click);
+            // 
             // main
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
@@ -62,6 +85,8 @@ namespace xiaozhushou
             this.ClientSize = new System.Drawing.Size(760, 520);
             this.Controls.Add(this.dataGridView1);
             this.Controls.Add(this.lbl_status);
+            this.Controls.Add(this.btn_init);
+            this.Controls.Add(this.btn_receive);
             this.Name = "main";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "小助手";
@@ -76,5 +101,7 @@ namespace xiaozhushou
 
         private System.Windows.Forms.DataGridView dataGridView1;
         private System.Windows.Forms.Label lbl_status;
+        private System.Windows.Forms.Button btn_init;
+        private System.Windows.Forms.Button btn_receive;
     }
 }

@@ -1,4 +1,7 @@
 using System;
+using System.Data;
+using System.IO;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
 namespace xiaozhushou
@@ -10,11 +13,21 @@ namespace xiaozhushou
             InitializeComponent();
             if (!isRegistered)
                 this.Text += "（未注册）";
+            //未注册时不能接收
+            btn_receive.Enabled = isRegistered;
         }
 
         private void main_Load(object sender, EventArgs e)
         {
             load_zyrz();
+
+            //统计各模板目录下待更新的播出计划
+            int count = 0;
+            foreach (DataRow row in select_rz_url().Rows)
+            {
+                count = telnerix_fun.getUpdateCount(Path.Combine(row["rz_url"].ToString(), "bcjh"), "*.htm", IniFile.GetRegistData("update_time"));
+            }
+            lbl_status.Text = "待更新件数：" + count;
         }
 
         //读取资源日志到表格
@@ -24,6 +37,59 @@ namespace xiaozhushou
             sdb.telnerix_conn();
             dataGridView1.DataSource = sdb.SelectToDataTable("select zy_time as 日期,zy_class as 班级,zy_content as 课程,zy_xiangxi as 说明,zy_flase as 状态 from zyrz");
             sdb.Close();
+        }
+
+        //读取模板地址
+        private DataTable select_rz_url()
+        {
+            telnerix_database sdb = new telnerix_database();
+            sdb.telnerix_conn();
+            DataTable dt = sdb.SelectToDataTable("select distinct rz_url from zyurl");
+            sdb.Close();
+            return dt;
+        }
+
+        //初始化：查找接收目录和模板地址
+        private void btn_init_Click(object sender, EventArgs e)
+        {
+            if (telnerix_fun.telnerix_init())
+                lbl_status.Text = "已找到模板目录";
+            else
+                lbl_status.Text = "没有找到模板目录";
+        }
+
+        //接收：导入更新时间之后、不晚于今天的播出计划
+        private void btn_receive_Click(object sender, EventArgs e)
+        {
+            string update_time = IniFile.GetRegistData("update_time");
+            int count = 0;
+            foreach (DataRow row in select_rz_url().Rows)
+            {
+                foreach (string f in Directory.GetFiles(Path.Combine(row["rz_url"].ToString(), "bcjh"), "*.htm", SearchOption.AllDirectories))
+                {
+                    string filestr = Path.GetFileNameWithoutExtension(f);
+                    if (filestr.Length == 8)
+                    {
+                        DateTime date = Convert.ToDateTime(Regex.Replace(filestr, @"(\d{4})(\d{1,2})(\d{1,2})", "$1-$2-$3"));
+                        if (date > Convert.ToDateTime(update_time) && date <= DateTime.Now)
+                        {
+                            telnerix_fun.telnerix_update(f);
+                            count++;
+                        }
+                    }
+                }
+            }
+
+            //更新时间改为今天
+            string today = DateTime.Now.ToString("yyyy-MM-dd");
+            telnerix_database sdb = new telnerix_database();
+            sdb.telnerix_conn();
+            sdb.updateSystem(1, today);
+            sdb.Close();
+            IniFile.WTRegedit("update_time", today);
+
+            load_zyrz();
+            lbl_status.Text = "已接收" + count + "件";
         }
 
         //退出时加密数据库

@@ -20,7 +20,7 @@ namespace xiaozhushou
             readhtml(path,out contents);
 
             //得到文件的日期并格式化后存入数据库记录更新日期
-            string filename = path.Substring(path.LastIndexOf("\\") + 1, path.LastIndexOf(".") - path.LastIndexOf("\\") - 1);
+            string filename = Path.GetFileNameWithoutExtension(path);
             string telnerix_date = Regex.Replace(filename, @"(\d{4})(\d{2})(\d{2})", "$1-$2-$3");
 
             telnerix_database sdb = new telnerix_database();
@@ -156,14 +156,14 @@ namespace xiaozhushou
 
             if (sdir != "")
             {            
-                string[] rz_dir = { sdir + "czpd\\homepage\\xia", sdir + "czpd\\homepage\\shang", sdir + "xxpd\\homepage\\xia", sdir + "xxpd\\homepage\\shang" };
+                string[] rz_dir = { Path.Combine(sdir, "czpd", "homepage", "xia"), Path.Combine(sdir, "czpd", "homepage", "shang"), Path.Combine(sdir, "xxpd", "homepage", "xia"), Path.Combine(sdir, "xxpd", "homepage", "shang") };
                 telnerix_database sdb = new telnerix_database();
                 sdb.telnerix_conn();
 
                 //循环查找模板地址并写入数据库
                 for (int i = 0; i < rz_dir.Length; i++)
                 {
-                    if (Directory.Exists(rz_dir[i] + "\\bcjh"))
+                    if (Directory.Exists(Path.Combine(rz_dir[i], "bcjh")))
                     {
                         is_update = sdb.ExecuteSQLNonquery("INSERT INTO zyurl (rz_url) VALUES('" + SqlEscape(rz_dir[i]) + "')");
                     }
@@ -181,10 +181,10 @@ namespace xiaozhushou
 
              foreach (string f in fs)
              {
-                string filestr=f.Substring(f.LastIndexOf("\\") + 1, f.LastIndexOf(".") - f.LastIndexOf("\\") - 1);
+                string filestr=Path.GetFileNameWithoutExtension(f);
                     if (filestr.Length==8)
                     {
-                        string strdata = f.Substring(f.LastIndexOf("\\") + 1, f.LastIndexOf(".") - f.LastIndexOf("\\") - 1);
+                        string strdata = Path.GetFileNameWithoutExtension(f);
                         string strtime = Regex.Replace(strdata, @"(\d{4})(\d{1,2})(\d{1,2})", "$1-$2-$3");
                         if (Convert.ToDateTime(strtime) > Convert.ToDateTime(telnerix_date) && Convert.ToDateTime(strtime)<=DateTime.Now)
                         {                           
@@ -236,14 +236,14 @@ namespace xiaozhushou
             {
                 str1 = fcharset[i];
 
-                IniFile ff = new IniFile(str1 + "filetray\\filetray.ini");
+                IniFile ff = new IniFile(Path.Combine(str1, "filetray", "filetray.ini"));
 
                 if (ff.ExistINIFile())
                 {
                     string jieshoumuludi = ff.IniReadValue("设置", "接收根目录");
                     if (Directory.Exists(jieshoumuludi))
                     {
-                        if (!jieshoumuludi.EndsWith("\\")) filetrayfile = jieshoumuludi + "\\"; else filetrayfile = jieshoumuludi;
+                        if (!jieshoumuludi.EndsWith(Path.DirectorySeparatorChar.ToString())) filetrayfile = jieshoumuludi + Path.DirectorySeparatorChar; else filetrayfile = jieshoumuludi;
 
                         //写入本机注册表 学校文件
                         IniFile.WTRegedit("jieshoumu", filetrayfile);

@@ -59,6 +59,7 @@ namespace xiaozhushou.Tests
             main form = new main(false);
             form.Show();
             Assert.Contains("未注册", form.Text);
+            Assert.False(form.Controls.Find("btn_receive", true)[0].Enabled);
             form.Close();
             Assert.Equal(111, File.ReadAllBytes(Path.Combine(dir, "data", "telnerix.telnerix"))[1]);
         }
