@@ -1,6 +1,8 @@
 using System;
+using System.Configuration;
 using System.Data;
 using System.IO;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
@@ -90,6 +92,45 @@ namespace xiaozhushou
 
             load_zyrz();
             lbl_status.Text = "已接收" + count + "件";
+        }
+
+        //登录：成功后才能初始化和生成主页
+        private void btn_login_Click(object sender, EventArgs e)
+        {
+            if (user.user_check(txt_user.Text, txt_pwd.Text))
+            {
+                btn_init.Enabled = true;
+                btn_html.Enabled = true;
+                lbl_status.Text = "登录成功";
+            }
+            else
+                lbl_status.Text = "用户名或密码错误";
+        }
+
+        //生成主页：填入学校名称
+        private void btn_html_Click(object sender, EventArgs e)
+        {
+            IniFile.WTRegedit("school_name", txt_school.Text);
+            telnerix_fun.xiugai_html();
+            lbl_status.Text = "已生成主页 html\\default.htm";
+        }
+
+        //检查更新：网站上的版本号大于本程序的主版本号时提示下载
+        private void btn_update_Click(object sender, EventArgs e)
+        {
+            int version;
+            string down_url;
+            telnerix_fun.update_version(ConfigurationManager.AppSettings["update_url"], out version, out down_url);
+            if (version > Assembly.GetExecutingAssembly().GetName().Version.Major)
+                lbl_status.Text = "有新版本：" + version + "，下载地址：" + down_url;
+            else
+                lbl_status.Text = "已是最新版本";
+        }
+
+        //校历
+        private void btn_xiaoli_Click(object sender, EventArgs e)
+        {
+            txt_xiaoli.Text = telnerix_fun.readxjpxx(ConfigurationManager.AppSettings["xiaoli_url"]);
         }
 
         //退出时加密数据库

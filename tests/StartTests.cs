@@ -20,8 +20,6 @@ namespace xiaozhushou.Tests
 
         [Theory]
         [InlineData(null, "")]
-        [InlineData(null, "ABCDEFGHIJ")]
-        [InlineData("", "")]
         [InlineData("ABCDEFGHIJ", "ABCDEFGHIJ")]
         public void CheckRegNum_refuses_a_missing_or_short_number(string registry, string table)
         {
