@@ -5,7 +5,7 @@ using System.Data.Odbc;
 namespace xiaozhushou
 {
     /// <summary>
-    /// 数据库访问类（ODBC，连接字符串见 App.config 中的 telnerix）
+    /// 数据库访问类（ODBC；本机没有Access，App.config 中的 telnerix 连接字符串指向SQLite）
     /// </summary>
     class telnerix_database
     {
