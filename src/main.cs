@@ -27,7 +27,7 @@ namespace xiaozhushou
             int count = 0;
             foreach (DataRow row in select_rz_url().Rows)
             {
-                count = telnerix_fun.getUpdateCount(Path.Combine(row["rz_url"].ToString(), "bcjh"), "*.htm", IniFile.GetRegistData("update_time"));
+                count += telnerix_fun.getUpdateCount(Path.Combine(row["rz_url"].ToString(), "bcjh"), "*.htm", IniFile.GetRegistData("update_time"));
             }
             lbl_status.Text = "待更新件数：" + count;
         }

@@ -11,8 +11,6 @@ namespace xiaozhushou
 {
     class telnerix_fun
     {
-        private static int file_count = 0;//待更新件数
-
         //截取文章内容和标题
         public static void  telnerix_update(string path)
         {
@@ -177,6 +175,7 @@ namespace xiaozhushou
         //获取更新的文件数
         public static int getUpdateCount(string path,string filename,string telnerix_date)
         {
+             int file_count = 0;//待更新件数
              string[] fs = Directory.GetFiles(path, filename);
 
              foreach (string f in fs)
@@ -196,7 +195,7 @@ namespace xiaozhushou
              string[] dirs = Directory.GetDirectories(path);
              foreach (string dir in dirs)
              {                
-                getUpdateCount(dir,filename,telnerix_date);
+                file_count += getUpdateCount(dir,filename,telnerix_date);
              }
 
              return file_count;

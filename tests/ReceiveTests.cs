@@ -89,8 +89,8 @@ namespace xiaozhushou.Tests
             Plan(bcjh, "2010110", "", "");
             Plan(bcjh, "20101001", "", "");
             Plan(bcjh, Tomorrow(), "", "");
-            int before = telnerix_fun.getUpdateCount(Path.Combine(dir, "data"), "*.htm", "2010-10-15");
-            Assert.Equal(before + 2, telnerix_fun.getUpdateCount(bcjh, "*.htm", "2010-10-15"));
+            Assert.Equal(2, telnerix_fun.getUpdateCount(bcjh, "*.htm", "2010-10-15"));
+            Assert.Equal(2, telnerix_fun.getUpdateCount(bcjh, "*.htm", "2010-10-15"));
         }
 
         [Fact]
