@@ -55,6 +55,7 @@ namespace xiaozhushou
                 // The splash screen is modal, so the main window appears only after it closes.
                 s_start.ShowDialog();
                 Application.Run(new main(isRegistered));
+                GC.KeepAlive(mutex);
             }
             else
             {

@@ -40,6 +40,7 @@ namespace xiaozhushou
         {
             StreamReader sr = new StreamReader(path, Encoding.Default);
             string text = sr.ReadToEnd();
+            sr.Close();
             
             //读取主要内容
             Regex reg = new Regex("(?s)<!--\\s*InstanceBeginEditable\\s*name=\"播出日期与标题\"\\s*-->(.+?)<!--\\s*InstanceEndEditable\\s*-->");
@@ -59,7 +60,7 @@ namespace xiaozhushou
             //判断说明长度是否大于5000，如果大于重新截取
             if (explanation.Length > 5000)
             { 
-                explanation= explanation.Substring(1, 900);
+                explanation= explanation.Substring(0, 900);
             }
             //去除标签
             contents = Regex.Replace(contents, @"<[^>]*>", "");
@@ -68,10 +69,10 @@ namespace xiaozhushou
             contents = Regex.Replace(contents, @"(\s)*[0-9]{1,2}月[0-9]{1,2}日(\s)*星期(\S)+(\s)*", "");
             contents = Regex.Replace(contents, @"\n", "");
             //去除空格分隔课程
-            contents = Regex.Replace(contents, @"\s+", "58  ");
+            contents = Regex.Replace(contents, @"\s+", "\u0001  ");
             contents = Regex.Replace(contents, @"(（)?\s*全天\s*(）)?", "");            
             //课程名分割到数组
-            string[] widths = Regex.Split(contents, "58");            
+            string[] widths = Regex.Split(contents, "\u0001");            
             int arrlen = widths.Length;
             //判断分割后的长度
             if (arrlen < 3)
@@ -104,11 +105,11 @@ namespace xiaozhushou
             DataTable dt = sdb.SelectToDataTable("select html from system");
             sdb.Close();
 
-            StreamWriter w = new StreamWriter("html\\default.htm", false, Encoding.GetEncoding("GB2312"));
-
             //填充学校名称
             string strhtml = dt.Rows[0]["html"].ToString();
             strhtml = Regex.Replace(strhtml, @"学校名称", IniFile.GetRegistData("school_name"));
+
+            StreamWriter w = new StreamWriter("html\\default.htm", false, Encoding.GetEncoding("GB2312"));
 
             w.Write(strhtml);
             w.Close();
@@ -209,6 +210,8 @@ namespace xiaozhushou
             Stream stream = wClient.OpenRead(rz_url);
             StreamReader sr = new StreamReader((System.IO.Stream)stream, Encoding.Default);
             string text = sr.ReadToEnd();
+            sr.Close();
+            wClient.Dispose();
 
             Regex reg = new Regex(@"(?s)<DIV\s*id=special_body_4>(.+?)</DIV>");
             MatchCollection mc = reg.Matches(text);
@@ -380,6 +383,8 @@ namespace xiaozhushou
             Stream stream = wClient.OpenRead(path);
             StreamReader sr = new StreamReader((System.IO.Stream)stream, Encoding.Default);
             string text = sr.ReadToEnd();
+            sr.Close();
+            wClient.Dispose();
 
             Regex reg = new Regex(@"(?s)<p\s*class=""version"">(.+?)</p>");
             Regex reg1 = new Regex(@"(?s)<p\s*class=""down_url"">(.+?)</p>");
