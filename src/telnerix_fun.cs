@@ -84,7 +84,7 @@ namespace xiaozhushou
                 string zhu = "";
                 for (int i = 1; i < arrlen; i++)
                 {
-                    zhu += widths[i].ToString();                                
+                    zhu += widths[i];                                
                 }
                 content = new string[3] { widths[0], zhu, explanation };      
             }
@@ -208,7 +208,7 @@ namespace xiaozhushou
             //通过url地址读取网页内容
             WebClient wClient = new WebClient();
             Stream stream = wClient.OpenRead(rz_url);
-            StreamReader sr = new StreamReader((System.IO.Stream)stream, Encoding.Default);
+            StreamReader sr = new StreamReader(stream, Encoding.Default);
             string text = sr.ReadToEnd();
             sr.Close();
             wClient.Dispose();
@@ -381,7 +381,7 @@ namespace xiaozhushou
 
             WebClient wClient = new WebClient();
             Stream stream = wClient.OpenRead(path);
-            StreamReader sr = new StreamReader((System.IO.Stream)stream, Encoding.Default);
+            StreamReader sr = new StreamReader(stream, Encoding.Default);
             string text = sr.ReadToEnd();
             sr.Close();
             wClient.Dispose();
