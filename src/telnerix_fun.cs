@@ -24,7 +24,7 @@ namespace xiaozhushou
             telnerix_database sdb = new telnerix_database();
             sdb.telnerix_conn();
             string sqlstr = "INSERT INTO zyrz (zy_time,zy_class,zy_content,zy_xiangxi,zy_flase) VALUES('" + SqlEscape(telnerix_date) + "','" + SqlEscape(contents[0]) + "','" + SqlEscape(contents[1]) + "','" + SqlEscape(contents[2]) + "','已接收')";                
-            bool is_update=sdb.ExecuteSQLNonquery(sqlstr);  
+            sdb.ExecuteSQLNonquery(sqlstr);  
         
             sdb.Close();
         }
@@ -149,9 +149,7 @@ namespace xiaozhushou
         public static Boolean telnerix_init()
         {
             Boolean is_update = false;
-            string sdir="";
-
-            sdir = GetHDD();
+            string sdir = GetHDD();
 
             if (sdir != "")
             {            
@@ -184,8 +182,7 @@ namespace xiaozhushou
                 string filestr=Path.GetFileNameWithoutExtension(f);
                     if (filestr.Length==8)
                     {
-                        string strdata = Path.GetFileNameWithoutExtension(f);
-                        string strtime = Regex.Replace(strdata, @"(\d{4})(\d{1,2})(\d{1,2})", "$1-$2-$3");
+                        string strtime = Regex.Replace(filestr, @"(\d{4})(\d{1,2})(\d{1,2})", "$1-$2-$3");
                         if (Convert.ToDateTime(strtime) > Convert.ToDateTime(telnerix_date) && Convert.ToDateTime(strtime)<=DateTime.Now)
                         {                           
                             file_count++;
@@ -229,16 +226,13 @@ namespace xiaozhushou
         //获取对应文件系统有哪些硬盘存在
         public static string GetHDD()
         {
-            string str1 = "";
             string filetrayfile = "";
             string[] fcharset;
 
             fcharset = System.Environment.GetLogicalDrives();
             for (int i = 0; i < fcharset.Length; i++)
             {
-                str1 = fcharset[i];
-
-                IniFile ff = new IniFile(Path.Combine(str1, "filetray", "filetray.ini"));
+                IniFile ff = new IniFile(Path.Combine(fcharset[i], "filetray", "filetray.ini"));
 
                 if (ff.ExistINIFile())
                 {
