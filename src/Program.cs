@@ -35,11 +35,11 @@ namespace xiaozhushou
                     isRegistered = false;
                 }
 
-                telnerix_database my_test = new telnerix_database();
-                my_test.telnerix_conn();
+                telnerix_database sdb = new telnerix_database();
+                sdb.telnerix_conn();
 
-                System.Data.DataTable dt = my_test.SelectToDataTable("select update_time from system");
-                my_test.Close();
+                System.Data.DataTable dt = sdb.SelectToDataTable("select update_time from system");
+                sdb.Close();
                 // Assumes the system table has at least one row. An empty update_time removes the
                 // stored time and writes the author marker instead.
                 if (dt.Rows[0][0].ToString() == "")

@@ -72,21 +72,21 @@ namespace xiaozhushou
             contents = Regex.Replace(contents, @"\s+", "\u0001  ");
             contents = Regex.Replace(contents, @"(（)?\s*全天\s*(）)?", "");            
             //课程名分割到数组
-            string[] widths = Regex.Split(contents, "\u0001");            
-            int arrlen = widths.Length;
+            string[] courses = Regex.Split(contents, "\u0001");            
+            int arrlen = courses.Length;
             //判断分割后的长度
             if (arrlen < 3)
             {
-                content = new string[3] { widths[0] , "  课程资源", explanation };            
+                content = new string[3] { courses[0] , "  课程资源", explanation };            
             }
             else
             {
                 string zhu = "";
                 for (int i = 1; i < arrlen; i++)
                 {
-                    zhu += widths[i];                                
+                    zhu += courses[i];                                
                 }
-                content = new string[3] { widths[0], zhu, explanation };      
+                content = new string[3] { courses[0], zhu, explanation };      
             }
         }
 
@@ -172,10 +172,10 @@ namespace xiaozhushou
         }
 
         //获取更新的文件数
-        public static int getUpdateCount(string path,string filename,string telnerix_date)
+        public static int getUpdateCount(string path,string pattern,string telnerix_date)
         {
              int file_count = 0;//待更新件数
-             string[] fs = Directory.GetFiles(path, filename);
+             string[] fs = Directory.GetFiles(path, pattern);
 
              foreach (string f in fs)
              {
@@ -193,18 +193,18 @@ namespace xiaozhushou
              string[] dirs = Directory.GetDirectories(path);
              foreach (string dir in dirs)
              {                
-                file_count += getUpdateCount(dir,filename,telnerix_date);
+                file_count += getUpdateCount(dir,pattern,telnerix_date);
              }
 
              return file_count;
         }
 
         //读取相近的校历网页信息
-        public static string readxjpxx(string rz_url)
+        public static string readxjpxx(string url)
         {
             //通过url地址读取网页内容
             WebClient wClient = new WebClient();
-            Stream stream = wClient.OpenRead(rz_url);
+            Stream stream = wClient.OpenRead(url);
             StreamReader sr = new StreamReader(stream, Encoding.Default);
             string text = sr.ReadToEnd();
             sr.Close();
@@ -227,16 +227,16 @@ namespace xiaozhushou
         public static string GetHDD()
         {
             string filetrayfile = "";
-            string[] fcharset;
+            string[] drives;
 
-            fcharset = System.Environment.GetLogicalDrives();
-            for (int i = 0; i < fcharset.Length; i++)
+            drives = System.Environment.GetLogicalDrives();
+            for (int i = 0; i < drives.Length; i++)
             {
-                IniFile ff = new IniFile(Path.Combine(fcharset[i], "filetray", "filetray.ini"));
+                IniFile filetray_ini = new IniFile(Path.Combine(drives[i], "filetray", "filetray.ini"));
 
-                if (ff.ExistINIFile())
+                if (filetray_ini.ExistINIFile())
                 {
-                    string jieshoumuludi = ff.IniReadValue("设置", "接收根目录");
+                    string jieshoumuludi = filetray_ini.IniReadValue("设置", "接收根目录");
                     if (Directory.Exists(jieshoumuludi))
                     {
                         if (!jieshoumuludi.EndsWith(Path.DirectorySeparatorChar.ToString())) filetrayfile = jieshoumuludi + Path.DirectorySeparatorChar; else filetrayfile = jieshoumuludi;
@@ -370,11 +370,11 @@ namespace xiaozhushou
 
 
         //判断网站是否有更新
-        public static void update_version(string path,out int version,out string down_url)
+        public static void update_version(string url,out int version,out string down_url)
         {
 
             WebClient wClient = new WebClient();
-            Stream stream = wClient.OpenRead(path);
+            Stream stream = wClient.OpenRead(url);
             StreamReader sr = new StreamReader(stream, Encoding.Default);
             string text = sr.ReadToEnd();
             sr.Close();
